@@ -1,10 +1,10 @@
 using System; 
 using System.Data;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
-using Exception = Bralerio.AppServices.Exception.Exception;
 
 namespace Bralerio.AppServices.MediatorLayer.VMGold.MF
 {
+    using Exception = Bralerio.AppServices.Exception.Exception;
     /// <summary>
     /// Screen-facing wrapper over BonusBL. Each public call makes sure the business object exists,
     /// forwards the arguments unchanged and returns the business layer's result as is.

@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
 using Bralerio.Shared;
-using Exception=Bralerio.AppServices.Exception.Exception;
 
 namespace Bralerio.AppServices.MediatorLayer.VMGold.MF
 {
+    using Exception=Bralerio.AppServices.Exception.Exception;
     /// <summary>
     /// Screen-facing wrapper over BrokerageBL for brokerage commission masters. It has the same
     /// members as the other master wrappers, plus a lookup view query.

@@ -1,10 +1,10 @@
 using System; 
 using System.Data;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
-using Exception = Bralerio.AppServices.Exception.Exception;
 
 namespace Bralerio.AppServices.MediatorLayer.VMGold.MF
 {
+    using Exception = Bralerio.AppServices.Exception.Exception;
     /// <summary>
     /// Screen-facing wrapper over DividendBL. It forwards fetch, save, delete and key-list requests
     /// and converts framework errors into the application's error type.

@@ -1,10 +1,10 @@
 using System; 
 using System.Data;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
-using Exception = Bralerio.AppServices.Exception.Exception;
 
 namespace Bralerio.AppServices.MediatorLayer.VMGold.MF
 {
+    using Exception = Bralerio.AppServices.Exception.Exception;
     /// <summary>
     /// Screen-facing wrapper over FundClassBL for fund class masters. Every call passes its
     /// arguments and result straight through.

@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
 using Bralerio.Shared;
-using Exception = Bralerio.AppServices.Exception.Exception;
 
 namespace Bralerio.AppServices.MediatorLayer.VMGold.MF
 {
+    using Exception = Bralerio.AppServices.Exception.Exception;
     /// <summary>
     /// Screen-facing wrapper over STPBL for systematic transfer plan masters. It has the usual
     /// master operations plus a lookup view query that returns a DataSet.

@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
 using Bralerio.Shared;
-using Exception=Bralerio.AppServices.Exception.Exception;
 
 namespace Bralerio.AppServices.MediatorLayer.VMGold.MF
 {
+    using Exception=Bralerio.AppServices.Exception.Exception;
     /// <summary>
     /// Screen-facing wrapper over SWPBL for systematic withdrawal plan masters. It offers the same
     /// operations as STPML, including the lookup view query.
