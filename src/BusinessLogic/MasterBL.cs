@@ -54,17 +54,19 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         public bool SaveMaster(DataRow masterRow)
         {
             List<string> columns = new List<string>();
+            List<string> names = new List<string>();
+            List<string> assignments = new List<string>();
             List<Object> values = new List<Object>();
             foreach (DataColumn column in masterRow.Table.Columns)
             {
                 if (column.ColumnName == keyColumn)
                     continue;
+                string name = "@p" + values.Count;
                 columns.Add(QuoteName(column.ColumnName));
+                names.Add(name);
+                assignments.Add(QuoteName(column.ColumnName) + " = " + name);
                 values.Add(masterRow[column]);
             }
-            string[] names = new string[columns.Count];
-            for (int i = 0; i < names.Length; i++)
-                names[i] = "@p" + i;
 
             if (masterRow[keyColumn] == DBNull.Value)
             {
@@ -73,11 +75,9 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
                 masterRow[keyColumn] = this.Execute(sql, values.ToArray());
                 return true;
             }
-            for (int i = 0; i < names.Length; i++)
-                names[i] = columns[i] + " = " + names[i];
+            string update = "UPDATE " + tableName + " SET " + string.Join(", ", assignments)
+                + " WHERE " + keyColumn + " = @p" + values.Count + " RETURNING " + keyColumn;
             values.Add(masterRow[keyColumn]);
-            string update = "UPDATE " + tableName + " SET " + string.Join(", ", names)
-                + " WHERE " + keyColumn + " = @p" + names.Length + " RETURNING " + keyColumn;
             return this.Execute(update, values.ToArray()) != null;
         }
 
